@@ -951,8 +951,8 @@ namespace DORDARIO.ECR.CsECRCV17
         }
 
         /// <summary>
-        /// The save check that matches the current mode decides whether closing goes ahead. Cancel
-        /// is set only when that check returns false.
+        /// The open tab's ConfirmChanged and the save check that matches the current mode decide
+        /// whether closing goes ahead. Cancel is set when either of them returns false.
         /// </summary>
         private void ToolMainForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
@@ -962,6 +962,7 @@ namespace DORDARIO.ECR.CsECRCV17
             {
                 if (!ConfirmChanged())
                 {
+                    e.Cancel = true;
                     return;
                 }
 
@@ -975,6 +976,7 @@ namespace DORDARIO.ECR.CsECRCV17
             {
                 if (!ConfirmChanged())
                 {
+                    e.Cancel = true;
                     return;
                 }
 

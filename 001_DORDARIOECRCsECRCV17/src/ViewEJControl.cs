@@ -208,7 +208,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
             if (string.IsNullOrEmpty(sequenceComboBox.Text)) {
                 string appTitle = Properties.Resources.ApplicationTitle;
                 string message = Properties.Resources.NoExistData;
-                CmnClsCS.CmnClsMessageBox(this.Handle, message, appTitle, CmnClsCS.MBType.Warning);
+                CmnClsCS.CmnClsMessageBox(this.Handle, message, appTitle, CmnClsCS.MBType.MB_ICONEXCLAMATION);
                 return;
             }
             try {
@@ -247,7 +247,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                     fileOutputPathMessage += "\r\n";
                     string outputThatData = Properties.Resources.OutputThatData;
                     fileOutputPathMessage += outputThatData;
-                    CmnClsCS.CmnClsMessageBox(this.Handle, fileOutputPathMessage, appTitle, CmnClsCS.MBType.InfomationOK);
+                    CmnClsCS.CmnClsMessageBox(this.Handle, fileOutputPathMessage, appTitle, CmnClsCS.MBType.MB_ICONINFORMATION);
                 }
 
             } catch (SystemException ex) {
@@ -277,8 +277,8 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 string fileSuffix = "EJ";
                 string outputFilePrefix = "";
 
-                outputFilePrefix = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.SMSOutputFlg);
-                outputFilePrefix += CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.SaleFromDays);
+                outputFilePrefix = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixSDCard);
+                outputFilePrefix += CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixPeriod);
 
                 DateTime dt = setPeriod.FromDateTime;
                 DateTime dt1 = setPeriod.ToDateTime;
@@ -411,7 +411,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
 
                         string appTitle = Properties.Resources.ApplicationTitle;
                         string fileOutputPathMessage = Properties.Resources.NoExistDataDel;
-                        CmnClsCS.CmnClsMessageBox(this.Handle, fileOutputPathMessage, appTitle, CmnClsCS.MBType.Warning);
+                        CmnClsCS.CmnClsMessageBox(this.Handle, fileOutputPathMessage, appTitle, CmnClsCS.MBType.MB_ICONEXCLAMATION);
                         fileInfo.Delete();
 
                     } else {
@@ -422,7 +422,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                             fileOutputPathMessage += "\r\n";
                             string outputThatData = Properties.Resources.OutputThatData;
                             fileOutputPathMessage += outputThatData;
-                            CmnClsCS.CmnClsMessageBox(this.Handle, fileOutputPathMessage, appTitle, CmnClsCS.MBType.InfomationOK);
+                            CmnClsCS.CmnClsMessageBox(this.Handle, fileOutputPathMessage, appTitle, CmnClsCS.MBType.MB_ICONINFORMATION);
                         }
 
                     }

@@ -124,6 +124,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		private DORDARIO.ECR.CsECRCV17.Controls.ColorButton writeOutPeriodButton;
 		private DORDARIO.ECR.CsECRCV17.Controls.ColorButton writeOutButton;
 		private DORDARIO.ECR.CsECRCV17.Controls.ColorButton importSDCardButton;
+		private DORDARIO.ECR.CsECRCV17.Controls.ColorButton buttonRenkeiHanjoKaikei;
 
         private System.Windows.Forms.TabPage FuncPage;
         private System.Windows.Forms.ComboBox reportMonthComboBox;
@@ -1994,6 +1995,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			this.writeOutPeriodButton = new DORDARIO.ECR.CsECRCV17.Controls.ColorButton();
 			this.writeOutButton = new DORDARIO.ECR.CsECRCV17.Controls.ColorButton();
 			this.importSDCardButton = new DORDARIO.ECR.CsECRCV17.Controls.ColorButton();
+			this.buttonRenkeiHanjoKaikei = new DORDARIO.ECR.CsECRCV17.Controls.ColorButton();
 			this.reportViewerTabControl.SuspendLayout();
 			this.DetailPage.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.dataGridViewDetail)).BeginInit();
@@ -2310,6 +2312,21 @@ namespace DORDARIO.ECR.CsECRCV17
 			this.importSDCardButton.UseVisualStyleBackColor = false;
 			this.importSDCardButton.Click += new System.EventHandler(this.ImportSDCardButton_Click);
 			// 
+			// buttonRenkeiHanjoKaikei
+			// 
+			this.buttonRenkeiHanjoKaikei.ActiveOn = false;
+			this.buttonRenkeiHanjoKaikei.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(191)))));
+			this.buttonRenkeiHanjoKaikei.BoldFont = true;
+			this.buttonRenkeiHanjoKaikei.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.buttonRenkeiHanjoKaikei.Location = new System.Drawing.Point(555, 575);
+			this.buttonRenkeiHanjoKaikei.Name = "buttonRenkeiHanjoKaikei";
+			this.buttonRenkeiHanjoKaikei.Size = new System.Drawing.Size(220, 31);
+			this.buttonRenkeiHanjoKaikei.TabIndex = 25;
+			this.buttonRenkeiHanjoKaikei.Text = "管理者ツールを起動する";
+			this.buttonRenkeiHanjoKaikei.TextPos = DORDARIO.ECR.CsECRCV17.CsInterlopCV17.CmnClsCS.EnumTextPos.ETP_BTM_LF;
+			this.buttonRenkeiHanjoKaikei.UseVisualStyleBackColor = false;
+			this.buttonRenkeiHanjoKaikei.Click += new System.EventHandler(this.buttonRenkeiHanjoKaikei_Click);
+			// 
 			// ViewReportControl
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -2321,6 +2338,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			this.Controls.Add(this.writeOutPeriodButton);
 			this.Controls.Add(this.writeOutButton);
 			this.Controls.Add(this.importSDCardButton);
+			this.Controls.Add(this.buttonRenkeiHanjoKaikei);
 			this.Controls.Add(this.reportViewerTabControl);
 			this.Name = "ViewReportControl";
 			this.Size = new System.Drawing.Size(778, 635);
