@@ -102,6 +102,17 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
             }
         }
 
+        /// <summary>Pumps the window's messages until done holds, for at most five seconds.</summary>
+        public bool WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!done() && DateTime.Now < end)
+            {
+                Pump();
+            }
+            return done();
+        }
+
         public static T Get<T>(object owner, string field)
         {
             for (Type t = owner.GetType(); t != null; t = t.BaseType)
@@ -126,6 +137,13 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             Get<Button>(owner ?? Form, button).PerformClick();
             Pump();
+        }
+
+        /// <summary>Raises MouseUp on control, as the end of a user's click.</summary>
+        public static void MouseUp(Control control)
+        {
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
         }
 
         private void AnswerDialogs()
@@ -157,6 +175,10 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
                 else if (OnDialog != null)
                 {
                     OnDialog(form);
+                }
+                else
+                {
+                    form.Close();
                 }
             }
         }

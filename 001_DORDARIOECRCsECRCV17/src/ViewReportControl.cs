@@ -1310,7 +1310,6 @@ namespace DORDARIO.ECR.CsECRCV17
 				{
 					argDataTbl = new DataTable();
 					refArrayListHeader = new ArrayList();
-					refArrayFileHeader = new ArrayList();
 					headerFlag = true;
 				}
 
