@@ -49,9 +49,9 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         }
 
         /// <summary>A register in use: StandIn.ini and Current.ini both name it.</summary>
-        public static Harness WithRegister(string extra = "")
+        public static Harness WithRegister(string flags = "ScanningPLU=1\nSheetKey=1\n")
         {
-            string ini = "Register=SR-TEST\nStore=テスト店\nScanningPLU=1\nSheetKey=1\nSDFuncType=2\n" + extra;
+            string ini = "Register=SR-TEST\nStore=テスト店\nSDFuncType=2\n" + flags;
             Harness h = new Harness(ini);
             h.Write("Current.ini", ini);
             return h;
