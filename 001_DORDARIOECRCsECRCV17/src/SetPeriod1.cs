@@ -57,6 +57,14 @@ namespace DORDARIO.ECR.CsECRCV17
 			this.combineRadioButton.TabIndex = 7;
 			this.combineRadioButton.Text = "期間のファイルを結合して書出す";
 			// 
+			// okButton
+			// 
+			this.okButton.Location = new Point(100, 144);
+			// 
+			// cancelButton
+			// 
+			this.cancelButton.Location = new Point(188, 144);
+			// 
 			// SetPeriod1
 			// 
 			this.ClientSize = new Size(284, 183);

@@ -14,8 +14,8 @@ namespace DORDARIO.ECR.CsECRCV17
 		private Label toLabel;
 		private DateTimePicker fromDateTimePicker;
 		private DateTimePicker toDateTimePicker;
-		private Button okButton;
-		private Button cancelButton;
+		protected Button okButton;
+		protected Button cancelButton;
 		#endregion
 
 		#region ** コンストラクタ **
@@ -88,7 +88,6 @@ namespace DORDARIO.ECR.CsECRCV17
 			// 
 			// okButton
 			// 
-			this.okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.okButton.DialogResult = DialogResult.OK;
 			this.okButton.Location = new Point(100, 88);
 			this.okButton.Name = "okButton";
@@ -98,7 +97,6 @@ namespace DORDARIO.ECR.CsECRCV17
 			// 
 			// cancelButton
 			// 
-			this.cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.cancelButton.DialogResult = DialogResult.Cancel;
 			this.cancelButton.Location = new Point(188, 88);
 			this.cancelButton.Name = "cancelButton";
