@@ -51,7 +51,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         /// <summary>A register in use: StandIn.ini and Current.ini both name it.</summary>
         public static Harness WithRegister(string flags = "ScanningPLU=1\nSheetKey=1\n")
         {
-            string ini = "Register=SR-TEST\nStore=テスト店\nSDFuncType=2\n" + flags;
+            string ini = "Register=REG-TEST\nStore=テスト店\nSDFuncType=2\n" + flags;
             Harness h = new Harness(ini);
             h.Write("Current.ini", ini);
             return h;
@@ -59,7 +59,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
 
         public string XZ
         {
-            get { return Path.Combine(Data, "SR-TEST/XZ"); }
+            get { return Path.Combine(Data, "REG-TEST/XZ"); }
         }
 
         /// <summary>What the stand-ins have logged so far.</summary>

@@ -20,10 +20,10 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         private static Harness StartOnDay(DateTime day)
         {
             Harness h = Harness.WithRegister();
-            h.Write("SR-TEST/XZ/EJ240517_0002.TXT", "２回目\r\n");
-            h.Write("SR-TEST/XZ/EJ240517_0001.TXT", "１回目\r\n売上 100\r\n");
-            h.Write("SR-TEST/XZ/EJ240430_0001.TXT", "4/30\r\n");
-            h.Write("SR-TEST/XZ/EJ240518_0001.TXT", "5/18\r\n");
+            h.Write("REG-TEST/XZ/EJ240517_0002.TXT", "２回目\r\n");
+            h.Write("REG-TEST/XZ/EJ240517_0001.TXT", "１回目\r\n売上 100\r\n");
+            h.Write("REG-TEST/XZ/EJ240430_0001.TXT", "4/30\r\n");
+            h.Write("REG-TEST/XZ/EJ240518_0001.TXT", "5/18\r\n");
             h.Start();
             h.Click("viewEJButton");
             Harness.Get<MonthCalendar>(View(h), "EJMonthCalendar").SetDate(day);

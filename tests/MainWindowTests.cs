@@ -19,7 +19,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
                 h.Start();
 
                 Assert.AreEqual("テスト店", h.Field<Label>("storeNameLabel").Text);
-                Assert.AreEqual("SR-TEST", h.Field<Label>("machineNameLabel").Text);
+                Assert.AreEqual("REG-TEST", h.Field<Label>("machineNameLabel").Text);
                 Assert.AreEqual("Register Setting Tool (stand-in) Ver 1.0.0", h.Form.Text);
                 Assert.IsTrue(h.Field<Controls.ColorButton>("viewDailyButton").ActiveOn);
                 Assert.IsTrue(h.Field<ViewReportControl>("viewReportControl").Visible);

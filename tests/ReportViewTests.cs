@@ -35,7 +35,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         /// <summary>A Z file as the register writes it: three header lines, a blank line, the column names, the rows.</summary>
         internal static string ZFile(string head, params string[] rows)
         {
-            return "\"" + head + "\",\"SR-TEST\"\r\n\"0001\"\r\n\"" + head + " end\"\r\n\r\n"
+            return "\"" + head + "\",\"REG-TEST\"\r\n\"0001\"\r\n\"" + head + " end\"\r\n\r\n"
                 + "\"コード\",\"項目\",\"属性\",\"点数\",\"金額\"\r\n" + string.Join("\r\n", rows) + "\r\n";
         }
 
@@ -62,7 +62,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
             {
                 foreach (string prefix in Prefixes)
                 {
-                    h.Write("SR-TEST/XZ/2024/05/" + prefix + "_17AB0001.CSV",
+                    h.Write("REG-TEST/XZ/2024/05/" + prefix + "_17AB0001.CSV",
                         ZFile(prefix, "\"1\",\"総売上\",\"\",\"10\",\"12,345\"", "\"2\",\"返品\",\"\",\"1\",\"-1,200\""));
                 }
                 h.Start();
@@ -86,9 +86,9 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("SR-TEST/XZ/2024/05/Z001_03AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"10\",\"1,000\""));
-                h.Write("SR-TEST/XZ/2024/05/Z001_17AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"5\",\"2,000\""));
-                h.Write("SR-TEST/XZ/2024/06/Z001_01AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"7\",\"9,000\""));
+                h.Write("REG-TEST/XZ/2024/05/Z001_03AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"10\",\"1,000\""));
+                h.Write("REG-TEST/XZ/2024/05/Z001_17AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"5\",\"2,000\""));
+                h.Write("REG-TEST/XZ/2024/06/Z001_01AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"7\",\"9,000\""));
                 h.Start();
 
                 h.Click("viewMonthlyButton");
@@ -123,7 +123,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("SR-TEST/XZ/2024/05/Z004_17AB0001.CSV", ZFile("Z004", "\"1\",\"りんご\",\"\",\"3\",\"300\""));
+                h.Write("REG-TEST/XZ/2024/05/Z004_17AB0001.CSV", ZFile("Z004", "\"1\",\"りんご\",\"\",\"3\",\"300\""));
                 h.Start();
                 ShowDay(h, new DateTime(2024, 5, 17));
                 Harness.Get<TabControl>(View(h), "reportViewerTabControl").SelectedIndex = 3;
@@ -136,7 +136,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
                 string[] lines = File.ReadAllLines(output, Harness.ShiftJis);
                 CollectionAssert.AreEqual(new[] {
                     "パソコンで書出したデータ", "日次のデータ",
-                    "\"Z004\",\"SR-TEST\"", "\"0001\"", "\"Z004 end\"", "日付 : 2024-05-17", "",
+                    "\"Z004\",\"REG-TEST\"", "\"0001\"", "\"Z004 end\"", "日付 : 2024-05-17", "",
                     "\"コード\",\"項目\",\"属性\",\"点数\",\"金額\"",
                     "\"1\",\"りんご\",\"\",\"3\",\"300\"" }, lines);
                 StringAssert.Contains("上記のファイルにデータを書出しました。", h.Boxes[0]);
@@ -174,12 +174,12 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("SR-TEST/XZ/2023/11/Z001_30AB0001.CSV", "2023-11-30");
-                h.Write("SR-TEST/XZ/2023/12/Z001_30AB0001.CSV", "2023-12-30");
-                h.Write("SR-TEST/XZ/2024/01/Z001_15AB0002.CSV", "2024-01-15 #2");
-                h.Write("SR-TEST/XZ/2024/01/Z001_15AB0001.CSV", "2024-01-15 #1");
-                h.Write("SR-TEST/XZ/2024/02/Z001_01AB0001.CSV", "2024-02-01");
-                h.Write("SR-TEST/XZ/2024/02/Z001_03AB0001.CSV", "2024-02-03");
+                h.Write("REG-TEST/XZ/2023/11/Z001_30AB0001.CSV", "2023-11-30");
+                h.Write("REG-TEST/XZ/2023/12/Z001_30AB0001.CSV", "2023-12-30");
+                h.Write("REG-TEST/XZ/2024/01/Z001_15AB0002.CSV", "2024-01-15 #2");
+                h.Write("REG-TEST/XZ/2024/01/Z001_15AB0001.CSV", "2024-01-15 #1");
+                h.Write("REG-TEST/XZ/2024/02/Z001_01AB0001.CSV", "2024-02-01");
+                h.Write("REG-TEST/XZ/2024/02/Z001_03AB0001.CSV", "2024-02-03");
                 h.Start();
                 AnswerPeriod(h, new DateTime(2023, 12, 30), new DateTime(2024, 2, 2), false);
                 string output = Path.Combine(h.Data, "joined.csv");
@@ -198,9 +198,9 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("SR-TEST/XZ/2024/05/Z001_03AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"10\",\"1,000\""));
-                h.Write("SR-TEST/XZ/2024/05/Z001_17AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"5\",\"2,000\""));
-                h.Write("SR-TEST/XZ/2024/05/Z001_18AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"9\",\"9,000\""));
+                h.Write("REG-TEST/XZ/2024/05/Z001_03AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"10\",\"1,000\""));
+                h.Write("REG-TEST/XZ/2024/05/Z001_17AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"5\",\"2,000\""));
+                h.Write("REG-TEST/XZ/2024/05/Z001_18AB0001.CSV", ZFile("Z001", "\"1\",\"総売上\",\"\",\"9\",\"9,000\""));
                 h.Start();
                 AnswerPeriod(h, new DateTime(2024, 5, 1), new DateTime(2024, 5, 17), true);
                 string output = Path.Combine(h.Data, "sum.csv");
@@ -221,12 +221,12 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("SR-TEST/XZ/2024/05/Z001_17AB0001.CSV", ZFile("Z001",
+                h.Write("REG-TEST/XZ/2024/05/Z001_17AB0001.CSV", ZFile("Z001",
                     "\"1\",\"総売上\",\"\",\"1,000\",\"12,345\"", "\"2\",\"返品\",\"\",\"1\",\"-100\""));
-                h.Write("SR-TEST/XZ/2024/05/Z001_17AB0002.CSV", ZFile("Z001",
+                h.Write("REG-TEST/XZ/2024/05/Z001_17AB0002.CSV", ZFile("Z001",
                     "\"2\",\"返品(新)\",\"\",\"2\",\"-1,100\"", "\"1\",\"総売上(新)\",\"\",\"10\",\"1,655\""));
-                h.Write("SR-TEST/XZ/2024/05/Z002_17AB0001.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"7\",\"現金\",\"2\",\"1,500\"\r\n");
-                h.Write("SR-TEST/XZ/2024/05/Z002_17AB0002.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"7\",\"現金\",\"3\",\"2,500\"\r\n");
+                h.Write("REG-TEST/XZ/2024/05/Z002_17AB0001.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"7\",\"現金\",\"2\",\"1,500\"\r\n");
+                h.Write("REG-TEST/XZ/2024/05/Z002_17AB0002.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"7\",\"現金\",\"3\",\"2,500\"\r\n");
                 h.Start();
 
                 ShowDay(h, new DateTime(2024, 5, 17));
@@ -243,8 +243,8 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("SR-TEST/XZ/2024/05/Z001_03AB0001.CSV", ZFile("Z001"));
-                h.Write("SR-TEST/XZ/2024/05/Z005_17AB0001.CSV", ZFile("Z005"));
+                h.Write("REG-TEST/XZ/2024/05/Z001_03AB0001.CSV", ZFile("Z001"));
+                h.Write("REG-TEST/XZ/2024/05/Z005_17AB0001.CSV", ZFile("Z005"));
                 h.Start();
                 MonthCalendar calendar = Harness.Get<MonthCalendar>(View(h), "reportMonthCalendar");
 

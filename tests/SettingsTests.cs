@@ -19,7 +19,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         private static Harness StartAndReadSettings(string flags = "ScanningPLU=1\nSheetKey=1\n")
         {
             Harness h = Harness.WithRegister(flags);
-            h.Write("SR-TEST/AutoPgm.PGM", "old");
+            h.Write("REG-TEST/AutoPgm.PGM", "old");
             h.Start();
             h.Click("settingReadWriteButton");
             h.Click("readPgmButton", h.Field<PgmReadWriteControl>("pgmReadWriteControl"));
@@ -40,7 +40,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
 
                 h.Click("writePgmButton", pgm);
 
-                StringAssert.StartsWith("Register=SR-TEST\nSaved=", File.ReadAllText(Path.Combine(h.Data, "SR-TEST/AutoPgm.PGM")));
+                StringAssert.StartsWith("Register=REG-TEST\nSaved=", File.ReadAllText(Path.Combine(h.Data, "REG-TEST/AutoPgm.PGM")));
             }
         }
 
@@ -68,13 +68,13 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = StartAndReadSettings())
             {
-                h.Write("StandIn.ini", "Register=SR-OTHER\nStore=別の店\nAnswer=Cancel\n");
+                h.Write("StandIn.ini", "Register=REG-OTHER\nStore=別の店\nAnswer=Cancel\n");
 
                 h.Click("toolsSettingButton");
                 h.Form.Close();
                 h.Pump();
 
-                Assert.AreEqual("SR-TEST", h.Field<Label>("machineNameLabel").Text);
+                Assert.AreEqual("REG-TEST", h.Field<Label>("machineNameLabel").Text);
                 StringAssert.DoesNotContain("ModifyRegType(", h.Log);
                 Assert.IsFalse(h.Form.IsDisposed);
                 Assert.IsTrue(h.Form.Visible);
@@ -116,7 +116,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
             {
                 h.Click("taxSettingButton");
                 h.WaitFor(() => h.Field<IntPtr>("taxSettingDlg") != IntPtr.Zero);
-                h.Write("StandIn.ini", "Register=SR-TEST\nAnswer=Cancel\n");
+                h.Write("StandIn.ini", "Register=REG-TEST\nAnswer=Cancel\n");
 
                 h.Click("viewDailyButton");
                 h.Form.Close();
@@ -184,7 +184,7 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("SR-TEST/Reserve.PGM", "old");
+                h.Write("REG-TEST/Reserve.PGM", "old");
                 h.Start();
 
                 h.Click("reserveSettingButton");
@@ -199,8 +199,8 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
                 Assert.IsTrue(h.Field<ColorButton>("sectionSettingButton").Enabled);
                 h.Click("writePgmButton", reserve);
 
-                StringAssert.StartsWith("Register=SR-TEST\nSaved=", File.ReadAllText(Path.Combine(h.Data, "SR-TEST/Reserve.PGM")));
-                Assert.IsFalse(File.Exists(Path.Combine(h.Data, "SR-TEST/AutoPgm.PGM")));
+                StringAssert.StartsWith("Register=REG-TEST\nSaved=", File.ReadAllText(Path.Combine(h.Data, "REG-TEST/Reserve.PGM")));
+                Assert.IsFalse(File.Exists(Path.Combine(h.Data, "REG-TEST/AutoPgm.PGM")));
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Text;
 using System.Security;
 using System.Runtime.InteropServices;
 
-
 namespace DORDARIO.ECR.CsECRCV17.CsInterlopCV17
 {
     //====================================================================
