@@ -82,14 +82,20 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         }
 
         [Test]
-        public void PeriodWriteOutJoinsTheDaysAcrossAMonthInOrder()
+        public void PeriodWriteOutJoinsTheDaysAcrossAYearEndInOrder()
         {
             using (Harness h = StartOnDay(new DateTime(2024, 5, 17)))
             {
+                h.Write("REG-TEST/XZ/EJ081230_0001.TXT", "12/30\r\n");
+                h.Write("REG-TEST/XZ/EJ081231_0001.TXT", "12/31\r\n");
+                h.Write("REG-TEST/XZ/EJ090115_0002.TXT", "1/15 #2\r\n");
+                h.Write("REG-TEST/XZ/EJ090115_0001.TXT", "1/15 #1\r\n");
+                h.Write("REG-TEST/XZ/EJ090201_0001.TXT", "2/1\r\n");
+                h.Write("REG-TEST/XZ/EJ090202_0001.TXT", "2/2\r\n");
                 h.OnDialog = form =>
                 {
-                    Harness.Get<DateTimePicker>(form, "fromDateTimePicker").Value = new DateTime(2024, 4, 30);
-                    Harness.Get<DateTimePicker>(form, "toDateTimePicker").Value = new DateTime(2024, 5, 17);
+                    Harness.Get<DateTimePicker>(form, "fromDateTimePicker").Value = new DateTime(2008, 12, 31);
+                    Harness.Get<DateTimePicker>(form, "toDateTimePicker").Value = new DateTime(2009, 2, 1);
                     Harness.Get<Button>(form, "okButton").PerformClick();
                 };
                 string output = Path.Combine(h.Data, "period.txt");
@@ -97,8 +103,8 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
 
                 h.Click("writeOutPeriodButton", View(h));
 
-                Assert.AreEqual("SD_PERIOD_EJ240430_240517", h.SuggestedNames[0]);
-                CollectionAssert.AreEqual(new[] { "4/30", "１回目", "売上 100", "２回目" }, File.ReadAllLines(output, Harness.ShiftJis));
+                Assert.AreEqual("SD_PERIOD_EJ081231_090201", h.SuggestedNames[0]);
+                CollectionAssert.AreEqual(new[] { "12/31", "1/15 #1", "1/15 #2", "2/1" }, File.ReadAllLines(output, Harness.ShiftJis));
             }
         }
 

@@ -378,7 +378,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                                         tm = 1;
                                         j = ty * 100 + tm;
                                     }
-                                    string outputYear = ty.ToString();
+                                    string outputYear = ty.ToString("D2");
                                     string outputMonth = string.Format("{0:D2}", tm);
                                     // An empty day makes the search pattern "EJyyMM*.TXT", which
                                     // covers the whole month.
