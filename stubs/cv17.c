@@ -2,9 +2,9 @@
  * Stand-in for the tool's native settings DLLs CV17ST, CV17PR, CV17PS, CV17GP, CV17TX,
  * CV17BS, CV17KY and CV17TK, which these machines do not have. Built once per DLL name
  * by the Makefile with -DCV17xx, so each library exports only what CV17MFCCS calls
- * from it. The editors and dialogs themselves are not rebuilt: each call does the plain
- * work that ../shared/STANDINS.md gives it, answers from files in the data folder
- * (CV17_DATA, else ./EcrDatas), keeps no state in memory and logs one line to stderr.
+ * from it. The editors and dialogs themselves are not rebuilt: each call does only the
+ * plain work of its name, answers from files in the data folder (CV17_DATA, else
+ * ./EcrDatas), keeps no state in memory and logs one line to stderr.
  */
 #include <dirent.h>
 #include <errno.h>
