@@ -123,7 +123,10 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             using (Harness h = Harness.WithRegister())
             {
-                h.Write("REG-TEST/XZ/2024/05/Z004_17AB0001.CSV", ZFile("Z004", "\"1\",\"りんご\",\"\",\"3\",\"300\""));
+                foreach (string prefix in Prefixes)
+                {
+                    h.Write("REG-TEST/XZ/2024/05/" + prefix + "_17AB0001.CSV", ZFile(prefix, "\"1\",\"りんご\",\"\",\"3\",\"300\""));
+                }
                 h.Start();
                 ShowDay(h, new DateTime(2024, 5, 17));
                 Harness.Get<TabControl>(View(h), "reportViewerTabControl").SelectedIndex = 3;

@@ -1128,8 +1128,6 @@ namespace DORDARIO.ECR.CsECRCV17
 			/* リターン値初期化 */
 			retDataTable = dataTblDetail;
 			retDataGridView = this.dataGridViewDetail;
-			refArrayListHeader = arrListHeaderDetail;
-			refArrayFileHeader = arrFileHeaderDetail;
 
 			switch (dataTypeNo)
 			{
