@@ -3,7 +3,8 @@
  * Built once per name by the Makefile (-DUSER32 with libX11, -DGDI32), with only the
  * calls the C# code makes. PostMessage hands the message to Mono's X11 driver as the
  * ClientMessage it uses for its own posted messages, so it reaches the window's WndProc.
- * An X11 window has no system menu, so the menu calls only answer. Each call logs one
+ * An X11 window has no system menu, so the menu calls only answer, as do the GDI calls
+ * (the handle Mono gives for a font stays its Font's own). Each call logs one
  * line to stderr.
  */
 #include <stdio.h>
@@ -73,5 +74,11 @@ void *SelectObject(void *hDC, void *hObject)
 {
     fprintf(stderr, "CV17 stand-in: SelectObject(%p, %p) -> 0\n", hDC, hObject);
     return NULL;
+}
+
+BOOL DeleteObject(void *hObject)
+{
+    fprintf(stderr, "CV17 stand-in: DeleteObject(%p) -> TRUE\n", hObject);
+    return TRUE;
 }
 #endif

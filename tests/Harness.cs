@@ -57,6 +57,13 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
             return h;
         }
 
+        /// <summary>Makes tz (a zone name, or null for the machine's own) the local time zone.</summary>
+        public static void UseTimeZone(string tz)
+        {
+            Environment.SetEnvironmentVariable("TZ", tz);
+            TimeZoneInfo.ClearCachedData();
+        }
+
         public string XZ
         {
             get { return Path.Combine(Data, "REG-TEST/XZ"); }

@@ -7,11 +7,24 @@ using NUnit.Framework;
 namespace DORDARIO.ECR.CsECRCV17.Tests
 {
     /// <summary>
-    /// The electronic journal view over the register's EJyyMMdd_NNNN.TXT files.
+    /// The electronic journal view over the register's EJyyMMdd_NNNN.TXT files, on a machine
+    /// whose time zone is behind UTC, where a day picked on the calendar must still be that day.
     /// </summary>
     [TestFixture]
     public class JournalViewTests
     {
+        [SetUp]
+        public void UseATimeZoneBehindUtc()
+        {
+            Harness.UseTimeZone("America/New_York");
+        }
+
+        [TearDown]
+        public void RestoreTheTimeZone()
+        {
+            Harness.UseTimeZone(null);
+        }
+
         private static ViewEJControl View(Harness h)
         {
             return h.Field<ViewEJControl>("viewEJControl");

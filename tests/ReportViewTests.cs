@@ -10,7 +10,8 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
 {
     /// <summary>
     /// The daily and monthly report views over the register's Z*.CSV files, the SD card import
-    /// and the write-outs, in the Japanese culture the tool is made for.
+    /// and the write-outs, in the Japanese culture the tool is made for, on a machine whose time
+    /// zone is behind UTC, where a day picked on the calendar must still be that day.
     /// </summary>
     [TestFixture]
     public class ReportViewTests
@@ -24,12 +25,14 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
         {
             culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("ja-JP");
+            Harness.UseTimeZone("America/New_York");
         }
 
         [TearDown]
         public void RestoreCulture()
         {
             Thread.CurrentThread.CurrentCulture = culture;
+            Harness.UseTimeZone(null);
         }
 
         /// <summary>A Z file as the register writes it: three header lines, a blank line, the column names, the rows.</summary>
@@ -227,9 +230,9 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
                 h.Write("REG-TEST/XZ/2024/05/Z001_17AB0001.CSV", ZFile("Z001",
                     "\"1\",\"総売上\",\"\",\"1,000\",\"12,345\"", "\"2\",\"返品\",\"\",\"1\",\"-100\""));
                 h.Write("REG-TEST/XZ/2024/05/Z001_17AB0002.CSV", ZFile("Z001",
-                    "\"2\",\"返品(新)\",\"\",\"2\",\"-1,100\"", "\"1\",\"総売上(新)\",\"\",\"10\",\"1,655\""));
-                h.Write("REG-TEST/XZ/2024/05/Z002_17AB0001.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"7\",\"現金\",\"2\",\"1,500\"\r\n");
-                h.Write("REG-TEST/XZ/2024/05/Z002_17AB0002.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"7\",\"現金\",\"3\",\"2,500\"\r\n");
+                    "\"2\",\"返品(新)\",\"\",\"2\",\"-1,100\"", "\"1\",\"総売上(新)\",\"\",\"10\",\"1,655\"", "\"3\",\"値引\",\"\",\"1\",\"-50\""));
+                h.Write("REG-TEST/XZ/2024/05/Z002_17AB0001.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"A7\",\"現金\",\"2\",\"1,500\"\r\n");
+                h.Write("REG-TEST/XZ/2024/05/Z002_17AB0002.CSV", "\"Z002\"\r\n\"x\"\r\n\"y\"\r\n\r\n\"コード\",\"取引\",\"回数\",\"金額\"\r\n\"A7\",\"現金\",\"3\",\"2,500\"\r\n");
                 h.Start();
 
                 ShowDay(h, new DateTime(2024, 5, 17));
@@ -237,7 +240,8 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
                 DataTable detail = Table(h, "dataGridViewDetail");
                 CollectionAssert.AreEqual(new object[] { "1", "総売上(新)", "", "1010", 14000.0.ToString("C") }, detail.Rows[0].ItemArray);
                 CollectionAssert.AreEqual(new object[] { "2", "返品(新)", "", "3", "-1,200" }, detail.Rows[1].ItemArray);
-                CollectionAssert.AreEqual(new object[] { "7", "現金", "5", 4000.0.ToString("C") }, Table(h, "dataGridViewFunc").Rows[0].ItemArray);
+                CollectionAssert.AreEqual(new object[] { "3", "値引", "", "1", "-50" }, detail.Rows[2].ItemArray);
+                CollectionAssert.AreEqual(new object[] { "A7", "現金", "5", 4000.0.ToString("C") }, Table(h, "dataGridViewFunc").Rows[0].ItemArray);
             }
         }
 

@@ -201,6 +201,13 @@ namespace DORDARIO.ECR.CsECRCV17.Tests
 
                 StringAssert.StartsWith("Register=REG-TEST\nSaved=", File.ReadAllText(Path.Combine(h.Data, "REG-TEST/Reserve.PGM")));
                 Assert.IsFalse(File.Exists(Path.Combine(h.Data, "REG-TEST/AutoPgm.PGM")));
+
+                h.Click("taxSettingButton");
+                h.WaitFor(() => h.Field<IntPtr>("taxSettingDlg") != IntPtr.Zero);
+                h.Write("StandIn.ini", "Register=REG-TEST\nAnswer=Cancel\n");
+                h.Form.Close();
+                h.Pump();
+                Assert.IsFalse(h.Form.IsDisposed);
             }
         }
     }

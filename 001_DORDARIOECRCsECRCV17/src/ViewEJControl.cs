@@ -93,7 +93,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
 
 
         private void DateChangedEJMonthCalendar(System.Object sender, System.Windows.Forms.DateRangeEventArgs e) {
-            DateTime sltDate = e.Start.ToLocalTime();
+            DateTime sltDate = e.Start;
             yearText = sltDate.ToString("yy");
             monthText = sltDate.ToString("MM");
             dateText = sltDate.ToString("dd");

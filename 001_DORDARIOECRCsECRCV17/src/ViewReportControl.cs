@@ -983,7 +983,7 @@ namespace DORDARIO.ECR.CsECRCV17
 				/* 読込み結果をクリアする */
 				ResetAllDisplayData();
 
-				selectedDate = e.Start.ToLocalTime();
+				selectedDate = e.Start;
 				string year = selectedDate.ToString("yyyy");
 				string month = selectedDate.ToString("MM");
 				string date = selectedDate.ToString("dd");
@@ -1461,14 +1461,32 @@ namespace DORDARIO.ECR.CsECRCV17
 				else
 				{
 					/* 検索して保存している下三行を上書きする */
-					string condition = string.Format("{0} = {1}", columnName, value[0]);
-					// The key value is inserted unquoted into the filter, so it has to be valid as
-					// a filter literal, for example a number. If no row matches, foundRows[0]
-					// throws, and the button handler's catch stops the whole export.
+					// The key value goes into the filter as a quoted string literal, so any key,
+					// numeric or not, is matched as the text it is in the file.
+					string condition = string.Format("{0} = '{1}'", columnName, value[0].Replace("'", "''"));
 					DataRow[] foundRows;
 
 					foundRows = argDataTbl.Select(condition);
-					DataRow row = foundRows[0];
+					DataRow row;
+					if (0 == foundRows.Length)
+					{
+						// An item that the earlier files lack starts with its labels and zero
+						// amounts, so the sums below give this file's own values.
+						row = argDataTbl.NewRow();
+						row[0] = value[0];
+						row[1] = value[1];
+						row[2] = (5 <= columnCount) ? value[2] : "0";
+						row[3] = "0";
+						if (5 <= columnCount)
+						{
+							row[4] = "0";
+						}
+						argDataTbl.Rows.Add(row);
+					}
+					else
+					{
+						row = foundRows[0];
+					}
 
 					/* 最終のファイルを設定する */
 					if (lastFileFlag)

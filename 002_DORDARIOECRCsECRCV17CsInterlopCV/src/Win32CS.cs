@@ -29,5 +29,8 @@ namespace DORDARIO.ECR.CsECRCV17.CsInterlopCV17 {
 
         [DllImport("GDI32.DLL", SetLastError = false, CharSet = CharSet.Ansi, ExactSpelling = false), SuppressUnmanagedCodeSecurity()]
         public static extern IntPtr SelectObject(IntPtr hDC, IntPtr hObject);
+
+        [DllImport("GDI32.DLL", SetLastError = false, CharSet = CharSet.Ansi, ExactSpelling = false), SuppressUnmanagedCodeSecurity()]
+        public static extern bool DeleteObject(IntPtr hObject);
     }
 }

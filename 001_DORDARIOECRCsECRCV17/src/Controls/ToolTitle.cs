@@ -94,6 +94,7 @@ namespace DORDARIO.ECR.CsECRCV17.Controls
 			CmnClsCS.DrawButtonBoldText(hDCDest, sizeTitle, 0, szTitle, (int)this.eTextPos , false, 16, 5);
 
 			Win32CS.SelectObject( hDCDest , hFont );
+			Win32CS.DeleteObject( CurrentFont );
             // Both HDCs must be released before GDI+ draws again; a Graphics cannot be used while
             // its HDC is held.
             gr.ReleaseHdc( hDCDest );
@@ -110,10 +111,12 @@ namespace DORDARIO.ECR.CsECRCV17.Controls
         private void OnMouseEnter( object sender , System.EventArgs e )
         {
             Mouseovered = true;
+            this.Invalidate();
         }
         private void OnMouseLeave( object sender , System.EventArgs e )
         {
             Mouseovered = false;
+            this.Invalidate();
         }
         #endregion
 
