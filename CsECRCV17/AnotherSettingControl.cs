@@ -45,7 +45,7 @@ namespace DORDARIO.ECR.CsECRCV17
 
 		#region ** レポート設定ボタンクリック時の処理 **
 
-		#region ***** ReceiptSettingButton_Click *****
+		#region ***** ReportSettingButton_Click *****
 		/// ****************************************************************************
 		/// <summary>
 		/// [機  能] レポート設定ボタンクリック時の処理
@@ -59,11 +59,10 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// <returns>なし</returns>
 		/// <remarks>なし</remarks>
 		/// ****************************************************************************
-		private void ReceiptSettingButton_Click(object sender, EventArgs e)
+		private void ReportSettingButton_Click(object sender, EventArgs e)
 		{
-			// This handler is wired to reportSettingButton. Reading Parent.Handle creates the
-			// parent's window handle if it does not exist yet. With no parent, IntPtr.Zero is
-			// passed and the dialog opens without an owner window.
+			// Reading Parent.Handle creates the parent's window handle if it does not exist yet.
+			// With no parent, IntPtr.Zero is passed and the dialog opens without an owner window.
 			IntPtr hWnd = System.IntPtr.Zero;
 
 			if (this.Parent != null)
@@ -432,7 +431,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			this.reportSettingButton.Text = "点検と精算のレポートを設定する";
 			this.reportSettingButton.TextPos = CmnClsCS.EnumTextPos.Center;
 			this.reportSettingButton.UseVisualStyleBackColor = false;
-			this.reportSettingButton.Click += new EventHandler(this.ReceiptSettingButton_Click);
+			this.reportSettingButton.Click += new EventHandler(this.ReportSettingButton_Click);
 			// 
 			// cashierSettingButton
 			// 

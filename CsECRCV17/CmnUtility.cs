@@ -13,7 +13,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// <summary>
 		/// 書出しファイル名の接頭辞の種類
 		/// </summary>
-		public enum EmunOutputFilePrefix
+		public enum EnumOutputFilePrefix
 		{
 			eOutputFilePrefixSDCard,		// SDカードから取込んだデータ
 			eOutputFilePrefixPeriod,		// 期間を指定したデータ
@@ -25,13 +25,13 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// </summary>
 		/// <param name="prefix">[in]接頭辞の種類</param>
 		/// <returns>ファイルの中身を表す接頭辞</returns>
-		public static string GetOutputFilePrefix(EmunOutputFilePrefix prefix)
+		public static string GetOutputFilePrefix(EnumOutputFilePrefix prefix)
 		{
 			switch (prefix)
 			{
-			case EmunOutputFilePrefix.eOutputFilePrefixSDCard:
+			case EnumOutputFilePrefix.eOutputFilePrefixSDCard:
 				return "SD_";
-			case EmunOutputFilePrefix.eOutputFilePrefixPeriod:
+			case EnumOutputFilePrefix.eOutputFilePrefixPeriod:
 				return "PERIOD_";
 			default:
 				return "MONTH_";

@@ -79,7 +79,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// <summary>
 		/// [機  能] 書き込みボタンを使えなくする (次に読み込めるまで)
 		/// </summary>
-		public void DisablWwritePgmButton()
+		public void DisableWritePgmButton()
 		{
 			this.writePgmButton.Enabled = false;
 		}

@@ -77,7 +77,7 @@ namespace DORDARIO.ECR.CsECRCV17
         private System.Windows.Forms.Panel editorAreaPanel;
         private System.Windows.Forms.Label settingRegLabel;
         private System.Windows.Forms.Label viewRegDataLabel;
-        private System.Windows.Forms.Button chagneStoreButton;
+        private System.Windows.Forms.Button changeStoreButton;
         private System.Windows.Forms.Label machineNameLabel;
         private System.Windows.Forms.Label storeNameLabel;
         private System.Windows.Forms.Label reserveSettingLabel;
@@ -365,7 +365,7 @@ namespace DORDARIO.ECR.CsECRCV17
 
                 EnableSettingButton(false);
 
-                pgmReadWriteControl.DisablWwritePgmButton();
+                pgmReadWriteControl.DisableWritePgmButton();
 
                 return;
             }
@@ -395,7 +395,7 @@ namespace DORDARIO.ECR.CsECRCV17
                 EnableAllButton(true);
                 EnableSettingButton(false);
 
-                pgmReadWriteControl.DisablWwritePgmButton();
+                pgmReadWriteControl.DisableWritePgmButton();
 
                 // 売上日報に飛ぶ
                 if (viewDailyButton.Enabled)
@@ -408,7 +408,7 @@ namespace DORDARIO.ECR.CsECRCV17
         /// <summary>
         /// This shares the register selection path, including its unsaved change checks.
         /// </summary>
-        private void chagneStoreButton_Click(object sender, System.EventArgs e)
+        private void changeStoreButton_Click(object sender, System.EventArgs e)
         {
             toolsSettingButton.PerformClick();
         }
@@ -913,7 +913,7 @@ namespace DORDARIO.ECR.CsECRCV17
         /// </summary>
         private void HideNormalNoReserveControl()
         {
-            chagneStoreButton.Enabled = false;
+            changeStoreButton.Enabled = false;
 
             viewDailyButton.Hide();
             viewEJButton.Hide();
@@ -1033,7 +1033,7 @@ namespace DORDARIO.ECR.CsECRCV17
             this.editorAreaPanel = new System.Windows.Forms.Panel();
             this.settingRegLabel = new System.Windows.Forms.Label();
             this.viewRegDataLabel = new System.Windows.Forms.Label();
-            this.chagneStoreButton = new System.Windows.Forms.Button();
+            this.changeStoreButton = new System.Windows.Forms.Button();
             this.machineNameLabel = new System.Windows.Forms.Label();
             this.storeNameLabel = new System.Windows.Forms.Label();
             this.reserveSettingLabel = new System.Windows.Forms.Label();
@@ -1087,16 +1087,16 @@ namespace DORDARIO.ECR.CsECRCV17
             this.viewRegDataLabel.TabIndex = 4;
             this.viewRegDataLabel.Text = "売上データの閲覧";
             // 
-            // chagneStoreButton
+            // changeStoreButton
             // 
-            this.chagneStoreButton.BackColor = System.Drawing.Color.FromArgb(255, 224, 192);
-            this.chagneStoreButton.Image = ((System.Drawing.Image)(resources.GetObject("chagneStoreButton.Image")));
-            this.chagneStoreButton.Location = new System.Drawing.Point(15, 18);
-            this.chagneStoreButton.Name = "chagneStoreButton";
-            this.chagneStoreButton.Size = new System.Drawing.Size(45, 36);
-            this.chagneStoreButton.TabIndex = 0;
-            this.chagneStoreButton.UseVisualStyleBackColor = false;
-            this.chagneStoreButton.Click += new System.EventHandler(this.chagneStoreButton_Click);
+            this.changeStoreButton.BackColor = System.Drawing.Color.FromArgb(255, 224, 192);
+            this.changeStoreButton.Image = ((System.Drawing.Image)(resources.GetObject("changeStoreButton.Image")));
+            this.changeStoreButton.Location = new System.Drawing.Point(15, 18);
+            this.changeStoreButton.Name = "changeStoreButton";
+            this.changeStoreButton.Size = new System.Drawing.Size(45, 36);
+            this.changeStoreButton.TabIndex = 0;
+            this.changeStoreButton.UseVisualStyleBackColor = false;
+            this.changeStoreButton.Click += new System.EventHandler(this.changeStoreButton_Click);
             // 
             // machineNameLabel
             // 
@@ -1448,7 +1448,7 @@ namespace DORDARIO.ECR.CsECRCV17
             this.Controls.Add(this.makeStampLabel);
             this.Controls.Add(this.reserveSettingLabel);
             this.Controls.Add(this.storeNameLabel);
-            this.Controls.Add(this.chagneStoreButton);
+            this.Controls.Add(this.changeStoreButton);
             this.Controls.Add(this.viewRegDataLabel);
             this.Controls.Add(this.machineNameLabel);
             this.Controls.Add(this.settingRegLabel);

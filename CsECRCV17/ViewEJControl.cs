@@ -20,7 +20,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
         /// Code page 932 is Shift_JIS. It is used both for reading journals and for writing the
         /// joined period export, so the export keeps the source encoding.
         /// </summary>
-        private Encoding languageEncord = Encoding.GetEncoding(932);
+        private Encoding languageEncoding = Encoding.GetEncoding(932);
 
         // Z?EJファイルを日付順かつ順番号順に持つ配列
         // （順番号でソートしなければならないので、データロード時にはデータを持たず、プロパティ表示時にデータを持つように変更）
@@ -133,15 +133,15 @@ namespace DORDARIO.ECR.CsECRCV17 {
             // Directory.GetFiles gives no order, so the files are sorted by sequence to list them
             // in import order.
             Array.Sort(paths, comp);
-            int sliceLength;
-            int startPosition;
+            int sequenceStartPosition;
+            int sequenceSliceLength;
             string item;
             foreach (var path in paths) {
-                sliceLength = 8;
-                startPosition = 4;
+                sequenceStartPosition = 8;
+                sequenceSliceLength = 4;
                 // Takes the 4 characters before ".TXT": "EJ240315_0002.TXT" gives "0002".
                 // Sequences must be exactly 4 characters for this and for the comparer.
-                item = path.Substring(path.Length - sliceLength, startPosition);
+                item = path.Substring(path.Length - sequenceStartPosition, sequenceSliceLength);
                 sequenceList.Add(item);
             }
 
@@ -184,7 +184,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                             FileMode.Open,
                             FileAccess.Read, FileShare.ReadWrite)) {
                     using (StreamReader sr
-                            = new StreamReader(fs, languageEncord)) {
+                            = new StreamReader(fs, languageEncoding)) {
                         textBoxString = sr.ReadToEnd();
                         sr.Close();
                     }
@@ -266,7 +266,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
 
                 savefileDialog.OverwritePrompt = true;
                 savefileDialog.DefaultExt = "TXT";
-                savefileDialog.Filter = Properties.Resources.FilterStirngTXT;
+                savefileDialog.Filter = Properties.Resources.FilterStringTXT;
                 savefileDialog.FilterIndex = 1;
 
                 savefileDialog.RestoreDirectory = true;
@@ -277,8 +277,8 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 string fileSuffix = "EJ";
                 string outputFilePrefix = "";
 
-                outputFilePrefix = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixSDCard);
-                outputFilePrefix += CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixPeriod);
+                outputFilePrefix = CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixSDCard);
+                outputFilePrefix += CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixPeriod);
 
                 DateTime dt = setPeriod.FromDateTime;
                 DateTime dt1 = setPeriod.ToDateTime;
@@ -312,7 +312,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                     Cursor.Current = Cursors.WaitCursor;
 
                     // ファイルを作る
-                    using (StreamWriter writer = new StreamWriter(savefileDialog.FileName, false, languageEncord)) {
+                    using (StreamWriter writer = new StreamWriter(savefileDialog.FileName, false, languageEncoding)) {
 
                         // Months counted from year 00: 24/03 gives 24*12+3 = 291 and 24/05 gives
                         // 293, so monthSpan = 2. A span of 0 means both ends are in the same
@@ -467,7 +467,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                             FileMode.Open,
                             FileAccess.Read, FileShare.ReadWrite)) {
                     using (StreamReader sr
-                            = new StreamReader(fs, languageEncord)) {
+                            = new StreamReader(fs, languageEncoding)) {
                         // Each line is rewritten with WriteLine, so every appended file ends with
                         // a line break even if its source file has none.
                         while (sr.Peek() >= 0) {
@@ -593,8 +593,8 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 string sx = (string)x;
                 string sy = (string)y;
                 // 順番を取り出す
-                int sliceLength = 8;
-                int startPosition = 4;
+                int sequenceStartPosition = 8;
+                int sequenceSliceLength = 4;
                 int dateStartPosition = 11;
                 int dateSliceLength = 2;
 
@@ -609,8 +609,8 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 }
 
                 // 順番をstringのままで比較する
-                string item = sx.Substring(sx.Length - sliceLength, startPosition);
-                string item2 = sy.Substring(sy.Length - sliceLength, startPosition);
+                string item = sx.Substring(sx.Length - sequenceStartPosition, sequenceSliceLength);
+                string item2 = sy.Substring(sy.Length - sequenceStartPosition, sequenceSliceLength);
                 return Compare(item, item2);
             }
         }

@@ -24,7 +24,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// All report files are read and written in Shift_JIS, so imported files must use it and
 		/// exported files will too.
 		/// </summary>
-		private System.Text.Encoding languageEncord = System.Text.Encoding.GetEncoding("Shift_JIS");
+		private System.Text.Encoding languageEncoding = System.Text.Encoding.GetEncoding("Shift_JIS");
 
 		/* 表示データ用バッファ */
 		private string yearDisplayText = "";
@@ -381,14 +381,14 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// ファイル結合で書出す
 		///	Z.1.2.3.4追加
 		/// </summary>
-		private void WriteOutPeriodButton_ZCombineClick(ref SetPeriod1 setPriod1)
+		private void WriteOutPeriodButton_ZCombineClick(ref SetPeriod1 setPeriod1)
 		{
 			try
 			{
 				SaveFileDialog saveFileDlg = new SaveFileDialog();
 				saveFileDlg.OverwritePrompt = true;
 				saveFileDlg.DefaultExt = "CSV";
-				saveFileDlg.Filter = Properties.Resources.ResourceManager.GetString("FilterStirngCSV");
+				saveFileDlg.Filter = Properties.Resources.ResourceManager.GetString("FilterStringCSV");
 				saveFileDlg.FilterIndex = 1;
 				saveFileDlg.RestoreDirectory = true;
 
@@ -400,11 +400,11 @@ namespace DORDARIO.ECR.CsECRCV17
 				string pagePgmString = GetPagePgmPrefixString(dataTypeNo);
 				// The SD-card and period prefixes are joined in that order. Example: 2024-05-01 to
 				// 2024-06-15 on the Detail tab gives both prefixes + "Z001_240501_240615".
-				prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixSDCard);
-				prefixText += CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixPeriod);
+				prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixSDCard);
+				prefixText += CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixPeriod);
 
-				DateTime fromDateTime = setPriod1.FromDateTime;
-				DateTime toDateTime = setPriod1.ToDateTime;
+				DateTime fromDateTime = setPeriod1.FromDateTime;
+				DateTime toDateTime = setPeriod1.ToDateTime;
 				string fromYearText = fromDateTime.ToString("yyyy");
 				string fromMonthText = fromDateTime.ToString("MM");
 				string fromDateText = fromDateTime.ToString("dd");
@@ -428,7 +428,7 @@ namespace DORDARIO.ECR.CsECRCV17
 				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 				// The file is overwritten, and the dialog has already asked before replacing it.
-				using (StreamWriter sw = new StreamWriter(saveFileDlg.FileName, false, languageEncord))
+				using (StreamWriter sw = new StreamWriter(saveFileDlg.FileName, false, languageEncoding))
 				{
 					// The dates become month counts (year*12+month) so a range crossing a year end
 					// still gives the number of months spanned. Example: 2023-11 to 2024-02 gives
@@ -575,7 +575,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			foreach (string filePath in dirs)
 			{
 				using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-				using (StreamReader textReader = new StreamReader(fs, languageEncord))
+				using (StreamReader textReader = new StreamReader(fs, languageEncoding))
 				{
 					while (textReader.Peek() >= 0)
 					{
@@ -597,7 +597,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// ファイルを足して書出す
 		///	Z.1.2.3.4追加
 		/// </summary>
-		private void WriteOutPeriodButton_ZSumDataClick(ref SetPeriod1 setPriod1)
+		private void WriteOutPeriodButton_ZSumDataClick(ref SetPeriod1 setPeriod1)
 		{
 			try
 			{
@@ -605,8 +605,8 @@ namespace DORDARIO.ECR.CsECRCV17
 				System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 				ReportDataTypeNo dataTypeNo = (ReportDataTypeNo)(this.reportViewerTabControl.SelectedIndex);
-				DateTime fromDateTime = setPriod1.FromDateTime;
-				DateTime toDateTime = setPriod1.ToDateTime;
+				DateTime fromDateTime = setPeriod1.FromDateTime;
+				DateTime toDateTime = setPeriod1.ToDateTime;
 				string fromYearText = fromDateTime.ToString("yyyy");
 				string fromMonthText = fromDateTime.ToString("MM");
 				string fromDateText = fromDateTime.ToString("dd");
@@ -752,7 +752,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			if (!string.IsNullOrEmpty(fromDateTimeText))
 			{
 				/* 期間で出力する場合 */
-				prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixPeriod);
+				prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixPeriod);
 				// Example: from "20240501" to "20240531" gives the period prefix +
 				// "Z001_240501_240531".
 				fileName = prefixText + pagePgmString;
@@ -765,7 +765,7 @@ namespace DORDARIO.ECR.CsECRCV17
 				// An empty day means the month view, and only then is the eOutputFilePrefixDaily
 				// prefix added. Example: year "2024", month "05" and day "17" give "Z001_240517".
 				if(string.IsNullOrEmpty(dateDisplayText))
-					prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixDaily);
+					prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixDaily);
 
 				fileName = prefixText + pagePgmString;
 				fileName += yearDisplayText.Substring(2,2);
@@ -784,7 +784,7 @@ namespace DORDARIO.ECR.CsECRCV17
 
 			int dataCount = outputDataTable.Rows.Count;
 			int columnCount = outputDataTable.Columns.Count;
-			StreamWriter sw = new StreamWriter(saveFileDlg.FileName, false, languageEncord);
+			StreamWriter sw = new StreamWriter(saveFileDlg.FileName, false, languageEncoding);
 			if (null == sw)
 			{
 				return "";
@@ -798,7 +798,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			string scopeText = "";
 			if (!string.IsNullOrEmpty(fromDateTimeText))
 			{
-				prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixPeriod);
+				prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixPeriod);
 				fileName = prefixText + pagePgmString;
 				fileName += fromDateTimeText.Substring(2);
 				fileName += "_";
@@ -806,33 +806,33 @@ namespace DORDARIO.ECR.CsECRCV17
 				strLine = Properties.Resources.ResourceManager.GetString("FileHeaderOutputPeriod");
 				sw.WriteLine(strLine);
 
-				string templete1 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputStartDateString");
-				string templete2 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputEndDateString");
+				string template1 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputStartDateString");
+				string template2 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputEndDateString");
 				string dispDateTimeText = DateTimeToString2(fromDateTimeText);
-				outputDateHeaderText = string.Format(templete1, dispDateTimeText);
+				outputDateHeaderText = string.Format(template1, dispDateTimeText);
 				dispDateTimeText = DateTimeToString2(toDateTimeText);
-				scopeText = string.Format(templete2, dispDateTimeText);
+				scopeText = string.Format(template2, dispDateTimeText);
 			}
 			else
 			{
 				if(string.IsNullOrEmpty(dateDisplayText))
 				{
-					prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EmunOutputFilePrefix.eOutputFilePrefixDaily);
+					prefixText = CmnUtility.GetOutputFilePrefix(CmnUtility.EnumOutputFilePrefix.eOutputFilePrefixDaily);
 
 					/* 月示モード */
 					strLine = Properties.Resources.ResourceManager.GetString("FileHeaderOutputMonth");
 					sw.WriteLine(strLine);
-					string templete1 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputYearMonthString");
+					string template1 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputYearMonthString");
 					string dispDateTimeText = DateTimeToString1(yearDisplayText, monthDisplayText, "");
-					outputDateHeaderText = string.Format(templete1, dispDateTimeText);
+					outputDateHeaderText = string.Format(template1, dispDateTimeText);
 				}
 				else
 				{
 					strLine = Properties.Resources.ResourceManager.GetString("FileHeaderOutputDate");
 					sw.WriteLine(strLine);
-					string templete1 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputDateString");
+					string template1 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputDateString");
 					string dispDateTimeText = DateTimeToString1(yearDisplayText, monthDisplayText, dateDisplayText);
-					outputDateHeaderText = string.Format(templete1, dispDateTimeText);
+					outputDateHeaderText = string.Format(template1, dispDateTimeText);
 				}
 
 				fileName = prefixText + pagePgmString;
@@ -873,7 +873,7 @@ namespace DORDARIO.ECR.CsECRCV17
 
 			/* Csv用通貨文字列を取得する */
 			CultureInfo ci = new CultureInfo(CultureInfo.CurrentCulture.Name, false);
-			string currnecySign = ci.NumberFormat.CurrencySymbol;
+			string currencySign = ci.NumberFormat.CurrencySymbol;
 
 			int rowCounter = 0;
 
@@ -907,16 +907,16 @@ namespace DORDARIO.ECR.CsECRCV17
 					// currency symbol is removed. Grouping separators stay inside the quotes.
 					if(columnCount2 >= 5)
 					{
-						if(rowCounter >= 4 && lineCsv.IndexOf(currnecySign) >= 0)
+						if(rowCounter >= 4 && lineCsv.IndexOf(currencySign) >= 0)
 						{
-							lineListView = lineCsv.Replace(currnecySign, "");
+							lineListView = lineCsv.Replace(currencySign, "");
 						}
 					}
 					else
 					{
-						if(rowCounter >= 3 && lineCsv.IndexOf(currnecySign) >= 0)
+						if(rowCounter >= 3 && lineCsv.IndexOf(currencySign) >= 0)
 						{
-							lineListView = lineCsv.Replace(currnecySign, "");
+							lineListView = lineCsv.Replace(currencySign, "");
 						}
 					}
 
@@ -1028,7 +1028,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		/// <summary>
 		/// 画面の可視状態の変更
 		/// </summary>
-		private void ViewReportControl_VislbleChanged(object sender, System.EventArgs e)
+		private void ViewReportControl_VisibleChanged(object sender, System.EventArgs e)
 		{
 			try
 			{
@@ -1241,7 +1241,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			}
 
 			using (FileStream fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-			using (StreamReader sr = new StreamReader(fs, languageEncord))
+			using (StreamReader sr = new StreamReader(fs, languageEncoding))
 			{
 				refArrayFileHeader.Clear();
 
@@ -1262,7 +1262,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			/* ファイルを読み込むTextFieldParserを作成する */
 			try
 			{
-				TextFieldParser parser = new TextFieldParser(strFileName, languageEncord);
+				TextFieldParser parser = new TextFieldParser(strFileName, languageEncoding);
 				/* フィールドが区切り文字で分けられているとする */
 				parser.TextFieldType = FieldType.Delimited;
 				/* フィールドを区切る文字は"," */
@@ -1393,7 +1393,7 @@ namespace DORDARIO.ECR.CsECRCV17
 				myLineCount = 0;
 				refArrayFileHeader = new ArrayList();
 				using (FileStream fs = new FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-				using (StreamReader sr = new StreamReader(fs, languageEncord))
+				using (StreamReader sr = new StreamReader(fs, languageEncoding))
 				{
 					refArrayFileHeader.Clear();
 
@@ -1413,7 +1413,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			ArrayList recordList = new ArrayList();
 
 			/* ファイルを読み込むTextFieldParserを作成する */
-			TextFieldParser parser = new TextFieldParser(strFileName, languageEncord);
+			TextFieldParser parser = new TextFieldParser(strFileName, languageEncoding);
 			/* フィールドが区切り文字で分けられているとする */
 			parser.TextFieldType = FieldType.Delimited;
 			/* フィールドを区切る文字は"," */
@@ -1757,12 +1757,12 @@ namespace DORDARIO.ECR.CsECRCV17
 
 			/* CSV用にマイナス通貨かを判定して、除去する */
 			CultureInfo ci = new CultureInfo(CultureInfo.CurrentCulture.Name, false);
-			string currnecySign = ci.NumberFormat.CurrencySymbol;
+			string currencySign = ci.NumberFormat.CurrencySymbol;
 
 			if (-1 != temp2.IndexOf("-"))
 			{
 				string retStr = temp2;
-				temp2 = retStr.Replace(currnecySign, "");
+				temp2 = retStr.Replace(currencySign, "");
 			}
 			currencyText = temp2;
 		}
@@ -1794,25 +1794,25 @@ namespace DORDARIO.ECR.CsECRCV17
 				string strNameX = (string)x;
 				string strNameY = (string)y;
 
-				int iNameLengthX = 8;
-				int iExtensionLengthX = 4;
+				int iSequenceOffset = 8;
+				int iSequenceLength = 4;
 
-				int iNameLengthY = 12;
-				int iExtensionLengthY = 2;
+				int iDayOffset = 12;
+				int iDayLength = 2;
 
 				// Both fields come from the full path, not the file name, so only the tail of the
 				// path counts. Example: for a path ending "...Z001_05AB1234.CSV" the first key is
 				// "05" and the second is "1234".
-				string strDateHeadX = strNameX.Substring(strNameX.Length - iNameLengthY, iExtensionLengthY);
-				string strDateHeadY = strNameY.Substring(strNameY.Length - iNameLengthY, iExtensionLengthY);
+				string strDateHeadX = strNameX.Substring(strNameX.Length - iDayOffset, iDayLength);
+				string strDateHeadY = strNameY.Substring(strNameY.Length - iDayOffset, iDayLength);
 
 				if (strDateHeadX != strDateHeadY)
 				{
 					return Compare(strDateHeadX, strDateHeadY);
 				}
 
-				string strDateTailX = strNameX.Substring(strNameX.Length - iNameLengthX, iExtensionLengthX);
-				string strDateTailY = strNameY.Substring(strNameY.Length - iNameLengthX, iExtensionLengthX);
+				string strDateTailX = strNameX.Substring(strNameX.Length - iSequenceOffset, iSequenceLength);
+				string strDateTailY = strNameY.Substring(strNameY.Length - iSequenceOffset, iSequenceLength);
 
 				return Compare(strDateTailX, strDateTailY);
 			}
@@ -2358,7 +2358,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			this.Name = "ViewReportControl";
 			this.Size = new System.Drawing.Size(778, 635);
 			this.Load += new System.EventHandler(this.ViewReportControl_Load);
-			this.VisibleChanged += new System.EventHandler(this.ViewReportControl_VislbleChanged);
+			this.VisibleChanged += new System.EventHandler(this.ViewReportControl_VisibleChanged);
 			this.reportViewerTabControl.ResumeLayout(false);
 			this.DetailPage.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.dataGridViewDetail)).EndInit();

@@ -78,9 +78,9 @@ namespace DORDARIO.ECR.CsECRCV17.Properties {
         /// <summary>
         ///   TXTファイル(*.TXT)|*.TXT に類似しているローカライズされた文字列を検索します。
         /// </summary>
-        internal static string FilterStirngTXT {
+        internal static string FilterStringTXT {
             get {
-                return ResourceManager.GetString("FilterStirngTXT");
+                return ResourceManager.GetString("FilterStringTXT");
             }
         }
     }
