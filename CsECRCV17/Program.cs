@@ -84,11 +84,4 @@ namespace DORDARIO.ECR.CsECRCV17
 		#endregion
 
 	}
-    internal class ReportManager
-    {
-        public ReportManager()
-        {
-
-        }
-    }
 }

@@ -14,8 +14,6 @@ namespace DORDARIO.ECR.CsECRCV17
     /// </summary>
     public class ToolMainForm : System.Windows.Forms.Form
     {
-        private System.Text.Encoding textEncording = System.Text.Encoding.GetEncoding("Shift_JIS");
-
         private System.Diagnostics.Process execProcessInThread;
         string exeFileNameInThread = "";
         string exeArgumentsInThread = "";

@@ -70,13 +70,11 @@ namespace DORDARIO.ECR.CsECRCV17 {
         private System.IntPtr GetParentWindowHandle() {
             System.IntPtr hwnd = this.Handle;
 
-            UserControl ucCtrl = this;
-            Control parentCtrl = ucCtrl.Parent;
+            Control parentCtrl = this.Parent;
 
             if ((parentCtrl != null))
             {
                 hwnd = parentCtrl.Handle;
-                parentCtrl = parentCtrl.Parent;
             }
 
             return hwnd;
@@ -167,7 +165,6 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 StringBuilder tempPath = new StringBuilder(CV17MFCCS.MAX_PATH);
                 CV17MFCCS.GetXZReportPath(tempPath, CV17MFCCS.MAX_PATH);
                 string dirPath = tempPath.ToString();
-                ZFileCompare comp = new ZFileCompare();
                 if (Directory.Exists(dirPath) == false) {
                     return;
                 }
@@ -190,7 +187,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                     }
                 }
                 textBoxEJData.Text = textBoxString;
-            } catch (SystemException ex) {
+            } catch (SystemException) {
             }
         }
 
@@ -250,7 +247,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                     CmnClsCS.CmnClsMessageBox(this.Handle, fileOutputPathMessage, appTitle, CmnClsCS.MBType.MB_ICONINFORMATION);
                 }
 
-            } catch (SystemException ex) {
+            } catch (SystemException) {
             }
         }
 
@@ -368,8 +365,8 @@ namespace DORDARIO.ECR.CsECRCV17 {
                                 }
 
                                 for (int j = (y0 * 100 + m0); j <= maxExeYearMonth; j++) {
-                                    int ty = (int)(j / 100);
-                                    int tm =(int) (j % 100);
+                                    int ty = j / 100;
+                                    int tm = j % 100;
 
                                     // After MM reaches 12, j++ gives 13. For example, 2413 jumps
                                     // to 2501 (month 1 of the next year).
@@ -428,7 +425,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                     }
                 }
 
-            } catch (SystemException ex) {
+            } catch (SystemException) {
             }
         }
 
@@ -497,7 +494,7 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 // Called explicitly because setting SelectionStart to a date that is already
                 // selected raises no DateChanged.
                 ResetDateData();
-            } catch (SystemException ex) {
+            } catch (SystemException) {
             }
         }
 
@@ -527,7 +524,6 @@ namespace DORDARIO.ECR.CsECRCV17 {
             CV17MFCCS.GetXZReportPath(tempPath, CV17MFCCS.MAX_PATH);
             string dirPath = tempPath.ToString();
 
-            ZFileCompare comp = new ZFileCompare();
             if (Directory.Exists(dirPath) == false)
             {
                 return;

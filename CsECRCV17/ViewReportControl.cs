@@ -169,8 +169,6 @@ namespace DORDARIO.ECR.CsECRCV17
 			if (null != parent)
 			{
 				handle = parent.Handle;
-				parent = parent.Parent;
-
 			}
 			return handle;
 		}
@@ -181,8 +179,6 @@ namespace DORDARIO.ECR.CsECRCV17
 		private void ViewReportControl_Load(object sender, System.EventArgs e)
 		{
 			//　日付コンポーネントを使って、年度月度を正しく取得する
-			CultureInfo ci = new CultureInfo(CultureInfo.CurrentCulture.Name, false);
-
 			DateTime	dt				= DateTime.Today;
 			String		dispYYYYMM		= dt.ToString("Y");		//==== Japanese
 			ArrayList	displayArrayList= new ArrayList();		//==== 年月文字列
@@ -488,8 +484,8 @@ namespace DORDARIO.ECR.CsECRCV17
 							}
 							for (int i = prev1; i <= after1; i++)
 							{
-								int year = (int)((double)i / (double)100);
-								int month = (int)((double)i % (double)100);
+								int year = i / 100;
+								int month = i % 100;
 
 								if (month > 12)
 								{
@@ -554,7 +550,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		private void OutputDataCombineDateMonth(ReportDataTypeNo dataTypeNo, StreamWriter textWriter, string yearText, string monthText, string dateText)
 		{
 			StringBuilder path = new StringBuilder(CV17MFCCS.MAX_PATH);
-			CV17MFCCS.GetXZReportPath(path, (int)(CV17MFCCS.MAX_PATH));
+			CV17MFCCS.GetXZReportPath(path, CV17MFCCS.MAX_PATH);
 			string strPath = path.ToString();
 
 			/* チェックパスがフォルダなの? */
@@ -614,8 +610,6 @@ namespace DORDARIO.ECR.CsECRCV17
 				string toMonthText = toDateTime.ToString("MM");
 				string toDateText = toDateTime.ToString("dd");
 
-				string pagePgmString = GetPagePgmPrefixString(dataTypeNo);
-
 				// These stay null until the first file of the range is read. After that, every
 				// later file is summed into the same table. A table still null after the loops
 				// means no file was found.
@@ -670,8 +664,8 @@ namespace DORDARIO.ECR.CsECRCV17
 						}
 						for (int i = prev1; i <= after1; i++)
 						{
-							int year = (int)((double)i / (double)100);
-							int month = (int)((double)i % (double)100);
+							int year = i / 100;
+							int month = i % 100;
 
 							if (month > 12)
 							{
@@ -841,13 +835,6 @@ namespace DORDARIO.ECR.CsECRCV17
 				fileName += dateDisplayText;
 
 			}
-			string tempStr1 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputDate");
-			string tempStr2 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputMonth");
-			string tempStr3 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputPeriod");
-			string tempStr4 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputDateString");
-			string tempStr5 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputYearMonthString");
-			string tempStr6 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputStartDateString");
-			string tempStr7 = Properties.Resources.ResourceManager.GetString("FileHeaderOutputEndDateString");
 
 			/* ピリオド、日次ヘッダー出力 */
 			foreach(string str1 in refArrayFileHeader)
@@ -937,7 +924,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			// The folder is checked here because CalculatePeriodData calls Directory.GetFiles,
 			// which throws for a missing folder.
 			StringBuilder path = new StringBuilder(CV17MFCCS.MAX_PATH);
-			CV17MFCCS.GetXZReportPath(path, (int)(CV17MFCCS.MAX_PATH));
+			CV17MFCCS.GetXZReportPath(path, CV17MFCCS.MAX_PATH);
 			string strPath = path.ToString();
 
 			/* チェックパスがフォルダなの? */
@@ -957,7 +944,7 @@ namespace DORDARIO.ECR.CsECRCV17
 		{
 			string pagePgmString = GetPagePgmPrefixString(dataTypeNo);
 			StringBuilder path = new StringBuilder(CV17MFCCS.MAX_PATH);
-			CV17MFCCS.GetXZReportPath(path, (int)(CV17MFCCS.MAX_PATH));
+			CV17MFCCS.GetXZReportPath(path, CV17MFCCS.MAX_PATH);
 			string strPath = path.ToString();
 
 			/* チェックパスがフォルダなの? */
@@ -1285,7 +1272,7 @@ namespace DORDARIO.ECR.CsECRCV17
 					// and stays on. If a file has no blank line, only its last record is kept.
 					if ((line_no + 1) != parser.LineNumber)
 					{
-						firstFlag = true; ;
+						firstFlag = true;
 					}
 
 					if (firstFlag)
@@ -1432,7 +1419,7 @@ namespace DORDARIO.ECR.CsECRCV17
 
 				if ((line_no + 1) != parser.LineNumber)
 				{
-					firstFlag = true; ;
+					firstFlag = true;
 				}
 
 				if (firstFlag)
@@ -1603,7 +1590,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
 			StringBuilder path = new StringBuilder(CV17MFCCS.MAX_PATH);
-			CV17MFCCS.GetXZReportPath(path, (int)(CV17MFCCS.MAX_PATH));
+			CV17MFCCS.GetXZReportPath(path, CV17MFCCS.MAX_PATH);
 			string strPath = path.ToString();
 
 			/* チェックパスがフォルダなの? */
@@ -1671,7 +1658,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			}
 
 			StringBuilder path = new StringBuilder(CV17MFCCS.MAX_PATH);
-			CV17MFCCS.GetXZReportPath(path, (int)(CV17MFCCS.MAX_PATH));
+			CV17MFCCS.GetXZReportPath(path, CV17MFCCS.MAX_PATH);
 			string strPath = path.ToString();
 
 			/* チェックパスがフォルダなの? */
@@ -1713,13 +1700,13 @@ namespace DORDARIO.ECR.CsECRCV17
 						{
 							string tempText = (string)dr[4];
 							ChangeStringCurrencyFormat(ref tempText);
-							dr[4] = tempText.ToString();
+							dr[4] = tempText;
 						}
 						else
 						{
 							string tempText = (string)dr[3];
 							ChangeStringCurrencyFormat(ref tempText);
-							dr[3] = tempText.ToString();
+							dr[3] = tempText;
 						}
 					}
 				}
@@ -1761,8 +1748,7 @@ namespace DORDARIO.ECR.CsECRCV17
 
 			if (-1 != temp2.IndexOf("-"))
 			{
-				string retStr = temp2;
-				temp2 = retStr.Replace(currencySign, "");
+				temp2 = temp2.Replace(currencySign, "");
 			}
 			currencyText = temp2;
 		}
@@ -1871,7 +1857,7 @@ namespace DORDARIO.ECR.CsECRCV17
 			String monthText = String.Format("{0:D2}", this.selectedMonth.Month);
 
 			StringBuilder path = new StringBuilder(CV17MFCCS.MAX_PATH);
-			CV17MFCCS.GetXZReportPath(path, (int)(CV17MFCCS.MAX_PATH));
+			CV17MFCCS.GetXZReportPath(path, CV17MFCCS.MAX_PATH);
 			string strPath = path.ToString();
 
 			string fullPath = strPath + "\\" + yearText + "\\" + monthText + "\\";

@@ -55,17 +55,17 @@ namespace DORDARIO.ECR.CsECRCV17.CsInterlopCV17 {
         /// </summary>
         public enum EnumBtnCond : long
         {
-            eBtnCondNormal = (long) 0L,
-            eBtnCondDisabled = (long) 3L,
-            eBtnCondForcus = (long) 1L,
-            eBtnCondSel = (long) 2L
+            eBtnCondNormal = 0,
+            eBtnCondDisabled = 3,
+            eBtnCondForcus = 1,
+            eBtnCondSel = 2
         }
 
         public enum EnumTextPos : long
         {
-            eTextPosCenter = (long) 0L,
-            eTextPosLeft = (long) 1L,
-            eTextPosRight = (long) 2L
+            eTextPosCenter = 0,
+            eTextPosLeft = 1,
+            eTextPosRight = 2
         }
     }
 }

@@ -85,7 +85,7 @@ namespace DORDARIO.ECR.CsECRCV17.Controls
 
 			CmnClsCS.DrawButtonFace( hDCDest , rcClient , ColorRef , bDown , bFocus , Enabled );
 			// Keep the previous font so it can be selected back before the DC is released.
-			IntPtr hFont = Win32CS.SelectObject( hDCDest , (IntPtr)CurrentFont );
+			IntPtr hFont = Win32CS.SelectObject( hDCDest , CurrentFont );
 
             CmnClsCS.SIZE sizeTitle = new CmnClsCS.SIZE( this.Size );
             string szTitle = this.Text;
