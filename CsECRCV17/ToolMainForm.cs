@@ -804,20 +804,20 @@ namespace DORDARIO.ECR.CsECRCV17
             if (m.Msg == (int)Win32CS.eWindowMessage.WM_MODALDIALOG_SECTIONSETTING)
             {
                 IntPtr hWnd = this.Handle;
-                sectionSettingDlg = CV17MFCCS.AllocItemSetTab(hWnd, editorAreaPanel.Left, editorAreaPanel.Top, editorAreaPanel.Right, editorAreaPanel.Bottom, "S");
+                sectionSettingDlg = CV17MFCCS.AllocItemSetTab(hWnd, editorAreaPanel.Left, editorAreaPanel.Top, editorAreaPanel.Right, editorAreaPanel.Bottom, CV17MFCCS.stringOptionSection);
                 CV17MFCCS.FormInsideDoModalItemSetTab(sectionSettingDlg);
             }
             else if (m.Msg == (int)Win32CS.eWindowMessage.WM_MODALDIALOG_ITEMSETTING)
             {
                 IntPtr hWnd = this.Handle;
-                PLUSettingDlg = CV17MFCCS.AllocItemSetTab(hWnd, editorAreaPanel.Left, editorAreaPanel.Top, editorAreaPanel.Right, editorAreaPanel.Bottom, "P");
+                PLUSettingDlg = CV17MFCCS.AllocItemSetTab(hWnd, editorAreaPanel.Left, editorAreaPanel.Top, editorAreaPanel.Right, editorAreaPanel.Bottom, CV17MFCCS.stringOptionPLU);
                 CV17MFCCS.FormInsideDoModalItemSetTab(PLUSettingDlg);
             }
             // スキャンPLU 2018/3/7 >>>>
             else if (m.Msg == (int)Win32CS.eWindowMessage.WM_MODALDIALOG_SCANITEMSETTING)
             {
                 IntPtr hWnd = this.Handle;
-                scanPLUSettingDlg = CV17MFCCS.AllocItemSetTab(hWnd, editorAreaPanel.Left, editorAreaPanel.Top, editorAreaPanel.Right, editorAreaPanel.Bottom, "C");
+                scanPLUSettingDlg = CV17MFCCS.AllocItemSetTab(hWnd, editorAreaPanel.Left, editorAreaPanel.Top, editorAreaPanel.Right, editorAreaPanel.Bottom, CV17MFCCS.stringOptionScanPLU);
                 CV17MFCCS.FormInsideDoModalItemSetTab(scanPLUSettingDlg);
             }
             // スキャンPLU 2018/3/7 ＜＜＜＜
