@@ -529,7 +529,6 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 return;
             }
 
-            // 1
             string displayYear = selectedDateTime.Year.ToString();
             // selectedMonth was just set from selectedDateTime, so year and month come from the
             // same date.
@@ -552,7 +551,6 @@ namespace DORDARIO.ECR.CsECRCV17 {
 
             foreach (var path in paths)
             {
-                // 2
                 string fileName = Path.GetFileName(path);
                 // Names start "EJyyMMdd", so characters 2–3 are the year, 4–5 the month and 6–7
                 // the day. Adding "20" in front restores the full year, which fits the calendar's
@@ -563,7 +561,6 @@ namespace DORDARIO.ECR.CsECRCV17 {
                 EJMonthCalendar.AddBoldedDate(new DateTime(int.Parse(currentYear), int.Parse(currentMonth), int.Parse(currentDay)));
             }
 
-            // 3
             EJMonthCalendar.UpdateBoldedDates();
         }
 
