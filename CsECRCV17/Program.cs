@@ -39,8 +39,8 @@ namespace DORDARIO.ECR.CsECRCV17
 			else
 			{
 				string ApplicationTitle = Resources.ResourceManager.GetString("ApplicationTitle");
-				string ApplicationTitle1 = Resources.ResourceManager.GetString("StandUpAlready");
-				MessageBox.Show(ApplicationTitle1, ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				string StandUpAlready = Resources.ResourceManager.GetString("StandUpAlready");
+				MessageBox.Show(StandUpAlready, ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				Process prevProcess = GetPreviousProcess();
 				if (prevProcess != null)
 				{

@@ -431,13 +431,13 @@ namespace DORDARIO.ECR.CsECRCV17
 					// 24290-24287 = 3, so December and January are read as middle months.
 					int calcFrom = Int32.Parse(fromYearText) * 12 + Int32.Parse(fromMonthText);
 					int calcTo = Int32.Parse(toYearText) * 12 + Int32.Parse(toMonthText);
-					int calcDate = calcTo - calcFrom;
+					int monthSpan = calcTo - calcFrom;
 					int startDate = Int32.Parse(fromDateText);
 					int endDate = Int32.Parse(toDateText);
 
 					// A result of 0 or less is handled as one month, using the from year and month
 					// with days start..end.
-					if (calcDate <= 0)
+					if (monthSpan <= 0)
 					{
 						/* 同一月内のデータ */
 						for (int dateNo = startDate; dateNo <= endDate; dateNo++)
@@ -459,7 +459,7 @@ namespace DORDARIO.ECR.CsECRCV17
 						}
 
 						/* 中間月のデータ */
-						if (calcDate >= 2)
+						if (monthSpan >= 2)
 						{
 							int prevYear = Int32.Parse(fromYearText);
 							int prevMonth = Int32.Parse(fromMonthText) + 1;
@@ -504,7 +504,7 @@ namespace DORDARIO.ECR.CsECRCV17
 						}
 
 						/* 最終月のデータ */
-						if (calcDate >= 1)
+						if (monthSpan >= 1)
 						{
 							int endDay = Int32.Parse(toDateText);
 							for (int dateNo = 1; dateNo <= endDay; dateNo++)
@@ -620,11 +620,11 @@ namespace DORDARIO.ECR.CsECRCV17
 				/* 日数の分のデータ計算 */
 				int calcFrom = Int32.Parse(fromYearText) * 12 + Int32.Parse(fromMonthText);
 				int calcTo = Int32.Parse(toYearText) * 12 + Int32.Parse(toMonthText);
-				int calcDate = calcTo - calcFrom;
+				int monthSpan = calcTo - calcFrom;
 				int startDate = Int32.Parse(fromDateText);
 				int endDate = Int32.Parse(toDateText);
 
-				if (calcDate <= 0)
+				if (monthSpan <= 0)
 				{
 					/* 同一月内のデータ */
 					for (int dateNo = startDate; dateNo <= endDate; dateNo++)
@@ -644,7 +644,7 @@ namespace DORDARIO.ECR.CsECRCV17
 					}
 
 					/* 中間月のデータ */
-					if (calcDate >= 2)
+					if (monthSpan >= 2)
 					{
 						int prevYear = Int32.Parse(fromYearText);
 						int prevMonth = Int32.Parse(fromMonthText) + 1;
@@ -682,7 +682,7 @@ namespace DORDARIO.ECR.CsECRCV17
 					}
 
 					/* 最終月のデータ */
-					if (calcDate >= 1)
+					if (monthSpan >= 1)
 					{
 						int endDay = Int32.Parse(toDateText);
 						for (int dateNo = 1; dateNo <= endDay; dateNo++)
